@@ -1,0 +1,10 @@
+namespace Box.Metrics.Reporter.Metrics
+{
+    public class Metric
+    {
+        public enum InstalationTypes
+        {
+            PerUser
+        }
+    }
+}
